@@ -40,13 +40,27 @@ public class CanDestroyTriggerTinShot2 : MonoBehaviour
 
 		if (collision.gameObject.tag == "Ball")
 		{
+			BallLost(collision.gameObject);
+		}
+		else if (collision.gameObject.tag == "WoodBox")
+		{
+			Destroy(collision.gameObject);
+		}
+	}
+
+	/// <summary>
+	/// A ball that reached this trigger, or that StayBallAtLevelBugTinShot2 finds still in the level
+	/// after its throw, is lost.
+	/// </summary>
+	public void BallLost(GameObject ball)
+	{
 			gameCtrl.countOfShootings--;
 
 			ballImpulseCtrl.startShootTime = 1f;
 			
-			Destroy(collision.gameObject);
+			Destroy(ball);
 
-			if (collision.gameObject.name == "BallLast(Clone)")
+			if (ball.name == "BallLast(Clone)")
 			{
 				// Set true only when the last ball is lost while cans remain.
 				if (gameCtrl.cansInLevel > 0)
@@ -60,7 +74,7 @@ public class CanDestroyTriggerTinShot2 : MonoBehaviour
 				}
 				
 			}
-			else if (collision.gameObject.name == "BallGreen(Clone)" || collision.gameObject.name == "BallWhite(Clone)" || collision.gameObject.name == "BallBrown(Clone)")
+			else if (ball.name == "BallGreen(Clone)" || ball.name == "BallWhite(Clone)" || ball.name == "BallBrown(Clone)")
 			{
 				gameCtrl.isLastBallDestroyed = false;
 			}
@@ -70,10 +84,5 @@ public class CanDestroyTriggerTinShot2 : MonoBehaviour
 			// Every lost ball, whatever its name, asks for a replacement.
 			gameCtrl.needNewBall = true;
 			
-		}
-		else if (collision.gameObject.tag == "WoodBox")
-		{
-			Destroy(collision.gameObject);
-		}
 	}
 }
