@@ -59,7 +59,7 @@ public static class Host
                     break;
                 case "lang": Application.systemLanguage = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), w[1], true); break;
                 case "set": PlayerPrefs.SetInt(w[1], int.Parse(w[2])); break;
-                case "show": return (w.Length > 1 ? Show(Need(w[1])) : ShowAll()) + Followed();
+                case "show": return (w.Length > 1 ? Show(Need(string.Join(" ", w.Skip(1)))) : ShowAll()) + Followed();
                 case "prefs": return string.Concat(PlayerPrefs.values.Select(p => $"{p.Key} = {p.Value}\n"));
                 default: return "unknown command: " + w[0] + "\n";
             }
