@@ -60,9 +60,7 @@ public class TinShot2Tests : Play
         Start("TinShot2");
         Run("wait 0.1");
         Assert.Equal(5, Game.countOfShootings);
-        for (int i = 0; i < 3; i++) { Assert.NotEqual("BallLast(Clone)", Ball.name); Lose(); }
-        Assert.NotEqual("BallLast(Clone)", Ball.name);
-        Lose();
+        for (int i = 0; i < 4; i++) { Assert.NotEqual("BallLast(Clone)", Ball.name); Lose(); }
         Run("wait 0.5");
         Assert.Equal("BallLast(Clone)", Ball.name);
         Assert.Equal("x1", Text("CountOfShootings"));
@@ -82,6 +80,7 @@ public class TinShot2Tests : Play
         Run("wait 0.1", "down 100 100", "wait 0.1", "up 640 400");
         Assert.Equal(0, Game.countOfShootChoisesInLevel);
         var ball = Ball;
+        Assert.True(ball.transform.position == new Vector3(-3.931653f, 1.377001f, 15.53052f));
         Throw("0.3", "900 500");
         var aim = Camera.main.ScreenToWorldPoint(new Vector3(900, 500, 65)) - ball.transform.position + new Vector3(0, 1.4f, 0);
         Assert.Equal(90f, ball.rigidbody.velocity.magnitude, 3);
