@@ -91,6 +91,10 @@ public class BallImpulseController : MonoBehaviour
 			{
 				isShootStarting = true;
 			}
+			else if (isItBall == false)
+			{
+				_risingAngle = 0f;
+			}
 			
 			endTargetingTime = Time.time;
 			

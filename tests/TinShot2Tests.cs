@@ -101,7 +101,7 @@ public class TinShot2Tests : Play
     public void ALongHoldLobsAt15Plus2ATenthOfASecondUpTo30PlusTheSwipe(string hold, float rise)
     {
         Start("TinShot2");
-        Run("wait 0.1");
+        Run("wait 0.1", "down 100 100", "wait 0.5", "up 100 100");
         var ball = Ball;
         Throw(hold, "300 500");
         var swipe = Camera.main.ScreenToWorldPoint(new Vector3(300, 500, 65)) - ball.transform.position;
