@@ -49,8 +49,8 @@ public class iTween : MonoBehaviour
                 end = Vector3.Scale(start, args["amount"] != null ? (Vector3)args["amount"] : new Vector3(F(args, "x", 1), F(args, "y", 1), F(args, "z", 1)));
                 break;
             case "RotateBy": start = tr.localEulerAngles; end = start + (Vector3)args["amount"] * 360f; break;
-            default: // RotateTo: the shorter way round on each axis
-                start = tr.localEulerAngles; var r = (Vector3)args["rotation"];
+            default: // RotateTo (world angles, as iTween by default): the shorter way round on each axis
+                start = tr.eulerAngles; var r = (Vector3)args["rotation"];
                 end = start + new Vector3(Turn(r.x - start.x), Turn(r.y - start.y), Turn(r.z - start.z)); break;
         }
     }
@@ -74,14 +74,15 @@ public class iTween : MonoBehaviour
         var v = start + (end - start) * Ease(easeType, f);
         if (method == "MoveTo") transform.position = v;
         else if (method == "ScaleBy") transform.localScale = v;
-        else transform.localEulerAngles = v;
+        else if (method == "RotateBy") transform.localEulerAngles = v;
+        else transform.eulerAngles = v;
     }
 
     /// <summary>Eased fraction for t in 0..1 (0 at 0, 1 at 1); Out and InOut are made from In as Penner's are.</summary>
     public static float Ease(string name, float t)
     {
         if (name == "linear") return t;
-        if (name == "spring") return 1 - Mathf.Pow(1 - t, 3) * Mathf.Cos(t * Mathf.PI * 2.5f);
+        if (name == "spring") return (Mathf.Sin(t * Mathf.PI * (0.2f + 2.5f * t * t * t)) * Mathf.Pow(1 - t, 2.2f) + t) * (1 + 1.2f * (1 - t));
         if (name == null || !name.StartsWith("ease")) name = "easeOutExpo";
         if (name.StartsWith("easeInOut")) { string f = name.Substring(9); return t < 0.5f ? In(f, 2 * t, true) / 2 : 1 - In(f, 2 - 2 * t, true) / 2; }
         if (name.StartsWith("easeIn")) return In(name.Substring(6), t, false);
