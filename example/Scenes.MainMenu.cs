@@ -84,8 +84,8 @@ public static partial class Scenes
         mover.loopType = iTweenMoveTweener.LoopType.pingPong;
         mover.easeType = iTweenMoveTweener.EaseType.linear;
         var moreLevels = Obj("MoreLevelsPanel", null, false);
-        var showMore = Obj("MoreLevelsBtn");
-        Add<ActivateAnotherGO>(showMore).targetGO = moreLevels;
+        Add<ActivateAnotherGO>(Obj("MoreLevelsBtn")).targetGO = moreLevels;
+        Add<ActivateAnotherGO>(Obj("CloseMoreLevelsBtn", moreLevels)).targetGO = moreLevels;
         Add<DestroyAfterTime>(Obj("Hint")).time = 5f;
     }
 }
