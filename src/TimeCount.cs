@@ -75,6 +75,15 @@ public class TimeCount : MonoBehaviour
 			
 			// Save "curScore" int variable value in PlayerPrefs with the "CurScoreBoardCrush" key													
 			PlayerPrefs.SetInt(string.Format("CurScoreBoardCrush"), scoreShow.curScore);				
+			// A score above the stored best of this difficulty becomes that best and goes to its leaderboard.
+			int dif = PlayerPrefs.GetInt("DifficultyLvl");
+			if (dif >= 1 && dif <= 3 && scoreShow.curScore > PlayerPrefs.GetInt("BestScoreBoardCrush_Dif" + dif))
+			{
+				PlayerPrefs.SetInt("BestScoreBoardCrush_Dif" + dif, scoreShow.curScore);
+				if (dif == 1) my_GooglePlayServices.SubmitScore_TargetSmasher_Dif1(scoreShow.curScore);
+				else if (dif == 2) my_GooglePlayServices.SubmitScore_TargetSmasher_Dif2(scoreShow.curScore);
+				else my_GooglePlayServices.SubmitScore_TargetSmasher_Dif3(scoreShow.curScore);
+			}
 			
 			// Play the "time is up" sound once
 			audio.PlayOneShot(timeIsUpSound);
