@@ -16,7 +16,7 @@ public class TargetsCrusherTests : Play
         Run($"call {Modes[difficulty]}Btn MainMenuButtons.Play{Modes[difficulty]}Mode", "wait 0.05");
     }
 
-    /// <summary>Throws the waiting ball at (x, y); what the thrown ball, Ball(Clone)#1, touches; then it falls out.</summary>
+    /// <summary>Throws the waiting ball up the middle; the thrown ball, Ball(Clone)#1, touches what is given, then falls out.</summary>
     static string Throw(params string[] touches) =>
         Run(new[] { "down Ball(Clone)", "up 640 500" }.Concat(touches.Select(t => t + " Ball(Clone)#1"))
             .Concat(new[] { "hit BallDestrTrigger Ball(Clone)#1", "wait 0.05" }).ToArray());
@@ -197,6 +197,7 @@ public class TargetsCrusherTests : Play
         Game(1);
         float start = Time.time;
         Assert.Equal("00:60", Clock);
+        Assert.False(Find("BestScoreOnWall").activeSelf);
         Run("wait 10");
         Assert.Equal("00:50", Clock);
         while (!Find("CanAddTime(Clone)")) Run("wait 0.025");
@@ -248,17 +249,20 @@ public class TargetsCrusherTests : Play
     }
 
     [Theory]
-    [InlineData(0, 5)]
-    [InlineData(9, 9)]
-    public void BestScore_ChangesOnlyForAHigherScoreOfTheSameDifficulty(int storedBest, int best)
+    [InlineData(1, 0, 5, "gp submit leaderboard_easy_mode 5")]
+    [InlineData(3, 0, 5, "gp submit leaderboard_hard_mode 5")]
+    [InlineData(1, 9, 9, null)]
+    public void BestScore_ChangesAndIsSentOnlyForAHigherScoreOfItsDifficulty(int difficulty, int storedBest, int best, string sent)
     {
         Start("MainMenu");
-        Run($"set BestScoreBoardCrush_Dif1 {storedBest}", "set BestScoreBoardCrush_Dif3 1");
-        Game(1, false);
+        GooglePlayConnection.instance.connect();
+        Run($"set BestScoreBoardCrush_Dif{difficulty} {storedBest}", "set BestScoreBoardCrush_Dif2 1");
+        Game(difficulty, false);
+        Assert.Equal($"Best: {storedBest}", Get<TextMesh>("BestScoreOnWall").text);
         Throw(touches: "enter 5pointsTrigger");
         var r = UntilTimeUp();
-        Assert.Equal((best, 1), (PlayerPrefs.GetInt("BestScoreBoardCrush_Dif1"), PlayerPrefs.GetInt("BestScoreBoardCrush_Dif3")));
-        Assert.DoesNotContain("gp submit", r);
+        Assert.Equal((best, 1), (PlayerPrefs.GetInt($"BestScoreBoardCrush_Dif{difficulty}"), PlayerPrefs.GetInt("BestScoreBoardCrush_Dif2")));
+        Assert.Equal(sent, r.Split('\n').SingleOrDefault(l => l.StartsWith("gp submit")));
         NoErrors();
     }
 
