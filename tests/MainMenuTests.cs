@@ -13,7 +13,8 @@ public class MainMenuTests : Play
     /// <summary>From TargetsCrusher the back key brings MainMenu: a new start of the menu with the prefs kept.</summary>
     static string BackToMenu()
     {
-        var s = Run("key Escape", "wait 0.75");
+        var s = Run("key Escape");
+        for (int i = 0; i < 40 && Application.loadedLevelName != "MainMenu"; i++) s += Run("wait 0.025");
         Assert.Equal("MainMenu", Application.loadedLevelName);
         return s;
     }
@@ -60,6 +61,7 @@ public class MainMenuTests : Play
         Start("TargetsCrusher");
         if (saved >= 0) Run($"set SoundOn {saved}");
         BackToMenu();
+        Run("wait 0.05");
         void Check(bool state, string icons)
         {
             Assert.Equal(state ? 1f : 0f, AudioListener.volume);
@@ -81,9 +83,9 @@ public class MainMenuTests : Play
     [Fact]
     public void J5_BackKeyLoadsTheMenuOnceElsewhereAndQuitsOnIt()
     {
-        Start("TargetsCrusher");
+        Start("TargetsCrusherGameOver");
         var s = Run("key Escape", "key Escape", "wait 0.6");
-        Assert.Equal("TargetsCrusher", Application.loadedLevelName);
+        Assert.Equal("TargetsCrusherGameOver", Application.loadedLevelName);
         s += Run("wait 0.15", "wait 1");
         Assert.Equal(1, Count(s, "load MainMenu"));
         Assert.DoesNotContain("quit", s);
@@ -143,8 +145,9 @@ public class MainMenuTests : Play
             {
                 if (before >= 0) Run($"set CountOfPlays {before}");
                 BackToMenu();
-                Assert.DoesNotContain("dialog", Run("wait 0.7"));
-                if (Run("wait 0.2").Contains("dialog Rate Us"))
+                // The menu runs at the game's time scale (2.4 after TargetsCrusher): the delay is in scaled time.
+                Assert.DoesNotContain("dialog", Run(FormattableString.Invariant($"wait {0.7f / Time.timeScale}")));
+                if (Run(FormattableString.Invariant($"wait {0.2f / Time.timeScale}")).Contains("dialog Rate Us"))
                 {
                     shown++;
                     Assert.Equal("", Run(i % 2 == 0 ? "answer DECLINED" : "answer REMIND"));
