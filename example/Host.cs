@@ -40,7 +40,8 @@ public static class Host
     /// <summary>Runs one typed command and returns what followed it.</summary>
     public static string Execute(string line)
     {
-        var w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        // Words split on spaces; a name with spaces is quoted: "Main Camera".
+        var w = System.Text.RegularExpressions.Regex.Matches(line, "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray();
         if (w.Length == 0) return "";
         try
         {
