@@ -68,7 +68,6 @@ public class GooglePlayManager : EventDispatcher
     public static readonly List<GPLeaderBoard> boards = new List<GPLeaderBoard>();
     /// <summary>What was shown, in order: a board id, or "all" for the leaderboards list.</summary>
     public static readonly List<string> shown = new List<string>();
-    public static string lastShown;
 
     /// <summary>Host: joins a board's short name (used to submit) and its id (used to show and look up).</summary>
     public static GPLeaderBoard RegisterLeaderBoard(string name, string id)
@@ -90,12 +89,12 @@ public class GooglePlayManager : EventDispatcher
     public GPLeaderBoard GetLeaderBoard(string id) => boards.Find(x => x.id == id);
     public void showLeaderBoardById(string id) { Show(id); }
     public void showLeaderBoardsUI() { Show("all"); }
-    void Show(string what) { shown.Add(what); lastShown = what; Engine.Report("gp show " + what); }
+    void Show(string what) { shown.Add(what); Engine.Report("gp show " + what); }
 
     /// <summary>A fresh plug-in: no instances, signed out, no boards, nothing shown, no open dialogs.</summary>
     public static void Reset()
     {
-        _instance = null; boards.Clear(); shown.Clear(); lastShown = null;
+        _instance = null; boards.Clear(); shown.Clear();
         GooglePlayConnection.Reset(); AndroidDialogs.Reset();
     }
 }

@@ -6,7 +6,6 @@ public class UIPlayTween : MonoBehaviour
 {
     public int playCount;
     public bool lastForward;
-    public bool played => playCount > 0;
     /// <summary>What the scene makes follow the tween (e.g. a fade that ends in a call); the host sets it.</summary>
     public System.Action<bool> onPlay;
 

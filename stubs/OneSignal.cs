@@ -4,13 +4,12 @@ using UnityEngine;
 public class OneSignal
 {
     public static int initCount;
-    public static string appId, googleProjectNumber;
 
     public static void Init(string appId, string googleProjectNumber)
     {
-        initCount++; OneSignal.appId = appId; OneSignal.googleProjectNumber = googleProjectNumber;
+        initCount++;
         Engine.Report("push registered " + appId);
     }
 
-    public static void Reset() { initCount = 0; appId = googleProjectNumber = null; }
+    public static void Reset() { initCount = 0; }
 }
