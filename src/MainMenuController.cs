@@ -7,4 +7,9 @@ using UnityEngine;
 public class MainMenuController : MonoBehaviour {
 
 	public GameObject difficultyMenuPanel;
+
+	void Awake () {
+		// A game leaves the clock paused (0) or fast (2.4, 1.7); the menu runs at its own speed.
+		Time.timeScale = 1;
+	}
 }

@@ -145,9 +145,8 @@ public class MainMenuTests : Play
             {
                 if (before >= 0) Run($"set CountOfPlays {before}");
                 BackToMenu();
-                // The menu runs at the game's time scale (2.4 after TargetsCrusher): the delay is in scaled time.
-                Assert.DoesNotContain("dialog", Run(FormattableString.Invariant($"wait {0.7f / Time.timeScale}")));
-                if (Run(FormattableString.Invariant($"wait {0.2f / Time.timeScale}")).Contains("dialog Rate Us"))
+                Assert.DoesNotContain("dialog", Run("wait 0.7"));
+                if (Run("wait 0.2").Contains("dialog Rate Us"))
                 {
                     shown++;
                     Assert.Equal("", Run(i % 2 == 0 ? "answer DECLINED" : "answer REMIND"));

@@ -324,6 +324,8 @@ public class TargetsCrusherTests : Play
         var r = Run("call BackToMenuBtn BackToMMenuBtn.GoToMainMenu");
         Assert.Contains("banner hidden", r);
         Assert.Contains("load MainMenu", r);
+        Assert.DoesNotContain("url", Run("call MyGamesBtn MyGamesBtn.MoreGamesButton", "wait 0.65"));
+        Assert.Contains("url https://play.google.com/store/apps/developer", Run("wait 0.1"));
         Start("TargetsCrusherGameOver");
         Assert.Contains("banner hidden", Run("click BackToMenuBtn", "wait 0.9"));
         Assert.Equal("TargetsCrusherGameOver", Application.loadedLevelName);
