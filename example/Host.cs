@@ -99,6 +99,7 @@ public static class Host
             var t = m.GetParameters()[0].ParameterType;
             args = new[] { t == typeof(string) ? arg : Convert.ChangeType(arg, t, CultureInfo.InvariantCulture) };
         }
+        Engine.RunStarts();
         try { m.Invoke(c, args); }
         catch (TargetInvocationException e) { Engine.Exception($"{go.name}.{what}", e); }
         Engine.Frame();

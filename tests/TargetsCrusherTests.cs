@@ -302,8 +302,10 @@ public class TargetsCrusherTests : Play
     [Fact]
     public void J15_PauseStopsTheGameResumeRunsIt24TimesReloadRestartsAndMenuLeaves()
     {
-        Game(1);
-        Run("wait 1");
+        Start("MainMenu");
+        // A press right after the load reaches the game after its Starts.
+        Assert.Contains("banner shown", Run("call EasyBtn MainMenuButtons.PlayEasyMode", "call PauseBtn PauseBtnScript.SetPauseMode"));
+        Run("call PauseBtn PauseBtnScript.SetPauseMode", "wait 1");
         for (int i = 0; i < 2; i++)
         {
             string clock = Clock;
