@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -12,6 +13,9 @@ public static class Host
 {
     static int printed;
 
+    /// <summary>The file where the host keeps PlayerPrefs between launches, as the phone does; none when null.</summary>
+    public static string PrefsFile;
+
     /// <summary>A fresh engine with every scene registered, started at the named scene.</summary>
     public static string Start(string scene)
     {
@@ -20,10 +24,21 @@ public static class Host
         AndroidDialogs.Reset();
         OneSignal.Reset();
         printed = 0;
+        if (File.Exists(PrefsFile ?? ""))
+            foreach (var kv in File.ReadAllLines(PrefsFile).Select(l => l.Split('=')))
+                PlayerPrefs.SetInt(kv[0], int.Parse(kv[1]));
         Scenes.Register();
         Engine.LoadScene(scene);
         Engine.Frame();
         return Followed();
+    }
+
+    /// <summary>Writes the PlayerPrefs to PrefsFile, a KEY=VALUE line each.</summary>
+    public static void SavePrefs()
+    {
+        if (PrefsFile == null) return;
+        Directory.CreateDirectory(Path.GetDirectoryName(PrefsFile));
+        File.WriteAllLines(PrefsFile, PlayerPrefs.values.Select(p => $"{p.Key}={p.Value}"));
     }
 
     /// <summary>The object named NAME, or NAME#N for the N-th scene object of that name.</summary>
