@@ -15,7 +15,7 @@ public class StayBallAtLevelBugTinShot2 : MonoBehaviour {
 	private float lostBallTime = 5f;
 
 	void Update () {
-		if (startShootTime > 1f && Time.time > startShootTime + lostBallTime) {
+		if (startShootTime != 1f && Time.time > startShootTime + lostBallTime) {
 			startShootTime = 1f;
 
 			CanDestroyTriggerTinShot2 canDestroyTrigger = (CanDestroyTriggerTinShot2)FindObjectOfType(typeof(CanDestroyTriggerTinShot2));
