@@ -116,6 +116,9 @@ public static partial class Scenes
         Add<Animator>(cis.plane3).enabled = false;
         cis.plane4 = Machine("Plane4");
         cis.plane5 = Machine("Plane5");
+        // Level 44's platforms: each clone travels to the point that SetMovePoint gives it.
+        Add<iTweenMoveTweener>(cis.plane4).moveTime = 3f;
+        Add<iTweenMoveTweener>(cis.plane5).moveTime = 3f;
         cis.mechanism1RedCan = Machine("Mechanism1RedCan");
         var redSpecial = RedCan("CanRedSpecial", cis.mechanism1RedCan);
         var rs = Add<RedCanSpecialScr>(redSpecial);
@@ -174,7 +177,7 @@ public static partial class Scenes
         // The game-over fade ends in GameOver once it has played forward (its time is 1 s).
         gc.fadeScreenGameOverPT.onPlay = forward => { if (forward) gameOver.Invoke("GameOver", 1f); };
 
-        // The multiplier block starts hidden; shown, it slides to its place once.
+        // The multiplier block starts hidden; shown, it slides to its place, and again from its start at each raise.
         var block = Obj("MultiplierBlock", null, false);
         block.transform.localPosition = new Vector3(10, 13, 40);
         Add<TextMesh>(block);

@@ -34,11 +34,13 @@ public class ShowMultiplierTinShot2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A block that has never been shown has not moved, so there is nothing to put back.
+	/// A block that has never been shown has not moved, so there is nothing to put back. A block
+	/// put back plays its slide again from the start.
 	/// </summary>
 	public void GoToStartPos () {
 		if (isStartPosSaved) {
 			transform.localPosition = startPos;
+			GetComponent<iTweenMoveTweener> ().ScalePingPong ();
 		}
 	}
 }

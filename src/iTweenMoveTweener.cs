@@ -113,7 +113,7 @@ public class iTweenMoveTweener : MonoBehaviour {
 	/// <summary>
 	/// Runs over moveTime seconds. With loop or pingPong it keeps repeating until stopped.
 	/// </summary>
-	void ScalePingPong(){
+	public void ScalePingPong(){
 		iTween.MoveTo(target, iTween.Hash("position", movePoint, "time", moveTime, "easeType", _easeType, "loopType", _loopType));
 	}
 
