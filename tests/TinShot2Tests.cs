@@ -46,6 +46,11 @@ public class TinShot2Tests : Play
             Assert.True(Game.cansInLevel == Counted().Length, $"level {level}: {Game.cansInLevel} counted, {Counted().Length} cans");
             Assert.Equal(level == 9 || level == 22, dir.color != Color.white);
             var old = new[] { "WoodBox", "CanDanger", "Shadow", "Ball" }.SelectMany(GameObject.FindGameObjectsWithTag).ToList();
+            if (level == 44) // its platforms travel to the points the level gives them
+            {
+                Run("wait 1.8");
+                Assert.Equal(new[] { 24.3f, 14.9f, 14.9f }, new[] { "Plane5(Clone)", "Plane4(Clone)", "Plane4(Clone)#2" }.Select(p => Find(p).transform.position.y));
+            }
             DropAll();
             Run("wait 1.8");
             Assert.All(old, o => Assert.False(o, o.name + " stayed"));
@@ -77,7 +82,7 @@ public class TinShot2Tests : Play
     public void J17_AQuickThrowFliesAt90ToTheReleasePointAndAThrownBallThatStaysIsLost()
     {
         Start("TinShot2");
-        Run("wait 0.1", "down 100 100", "wait 0.1", "up 640 400");
+        Run("down 100 100", "up 640 400"); // a throw in the game clock's first second
         Assert.Equal(0, Game.countOfShootChoisesInLevel);
         var ball = Ball;
         Assert.True(ball.transform.position == new Vector3(-3.931653f, 1.377001f, 15.53052f));
@@ -147,8 +152,9 @@ public class TinShot2Tests : Play
         Assert.Equal("2", Text("MultiplierBlock"));
         Assert.True(new Vector3(7, 13, 40) == block.transform.position);
         Clear(1, "1.45");
-        Assert.True(new Vector3(10, 13, 40) == block.transform.position);
+        Assert.InRange(block.transform.position.x, 9.9f, 10f); // back at its start, sliding again
         Run("wait 0.3");
+        Assert.True(new Vector3(7, 13, 40) == block.transform.position);
         Assert.Equal(3, Game.multiplier);
         Assert.Equal(3 + 4 * 2, PlayerPrefs.GetInt("CurrentScore"));
         Clear(2, "1.8");
