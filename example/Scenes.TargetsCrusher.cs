@@ -117,8 +117,8 @@ public static partial class Scenes
         cre.mainCam = cam;
         cre.ballPrefab = ball;
 
-        // The back wall every touch off a ball lands on, and the colliders that take what falls or flies off.
-        Box("Wall", new Vector3(0, 0, 130), new Vector3(600, 200, 1), null, "Exterior");
+        // The back wall, with sky above it, and the colliders that take what falls or flies off.
+        Box("Wall", new Vector3(0, 0, 130), new Vector3(600, 100, 1), null, "Exterior");
         Add<BallDestrTrigger>(Box("BallDestrTrigger", new Vector3(0, -30, 140), new Vector3(600, 40, 10)));
         Add<DestroyTargetTrigger>(Box("DestroyTargetTrigger", new Vector3(0, -30, 60), new Vector3(600, 10, 200)));
         var best = Text("BestScoreOnWall", new Vector3(0, 40, 129));

@@ -207,7 +207,7 @@ public static partial class Scenes
         (trigger.gameCtrl, trigger.ballImpulseCtrl) = (gc, bic);
         var wall = Contact(Obj("Wall", new Vector3(0, 10, 95)));
         wall.tag = "Exterior";
-        Add<BoxCollider>(wall).size = new Vector3(400, 400, 1);
+        Add<BoxCollider>(wall).size = new Vector3(400, 80, 1); // sky above it
 
         // Score, buttons and the classic multiplier display.
         var score = Add<ScoreLbl>(Obj("ScoreLbl", new Vector3(9, 12, 40)));
