@@ -65,13 +65,13 @@ public class BallImpulseController : MonoBehaviour
 	{
 		perspectiveShootVectorBeforRising = posFingerUp - posFingerDown;
 
-		// Base 15 degrees, plus up to 30, plus the angle between the swipe and forward. Example: a
-		// straight-forward swipe with 10 extra gives 25.
+		// Base 15 degrees, plus up to 30, plus the angle between the swipe and forward, held under 90
+		// for the lob formula. Example: a straight-forward swipe with 10 extra gives 25.
 		risingAngle = 15 + RisingAngleCalculation();
 		
 		float degreeAngle =  risingAngle + ((Vector3.Angle(perspectiveShootVectorBeforRising, transform.forward))); 
 
-		return (degreeAngle);
+		return (Mathf.Min(degreeAngle, 89f));
 	}
 	
 	public void GetShootDirection()
@@ -151,7 +151,7 @@ public class BallImpulseController : MonoBehaviour
 
 	private void IsItBall()
 	{
-		if(hit.collider.gameObject.tag == "Ball" && isItBall == false)
+		if(hit.collider && hit.collider.gameObject.tag == "Ball" && isItBall == false)
 		{
 			isItBall = true;
 			

@@ -82,12 +82,12 @@ public class ImpulseController : MonoBehaviour
 	
 	private void IsItBall()
 	{
-		if(hit.collider.gameObject.tag == "Ball" && isItBall == false)
+		if(hit.collider && hit.collider.gameObject.tag == "Ball" && isItBall == false)
 		{
 			isItBall = true;
 			
 		}
-		else if(hit.collider.gameObject.tag == "Exterior" )
+		else if(!hit.collider || hit.collider.gameObject.tag == "Exterior" )
 		{
 			isItBall = false;
 		}

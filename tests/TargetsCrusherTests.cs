@@ -53,8 +53,8 @@ public class TargetsCrusherTests : Play
         Near(new Vector3(0.3f, 0, 0), next.rigidbody.velocity);
         Run("hit BallDestrTrigger Ball(Clone)#1", "wait 0.05", "down Ball(Clone)", "up 200 650");
         Near(Aim(200, 650), next.rigidbody.velocity);
-        Run("hit BallDestrTrigger Ball(Clone)#1", "wait 0.05", "down 100 100", "up 640 500");
-        Assert.Single(All("Ball(Clone)"));
+        Run("hit BallDestrTrigger Ball(Clone)#1", "wait 0.05", "down 100 100", "up 640 500", "down 640 700", "up 640 700");
+        Assert.Single(All("Ball(Clone)")); // neither the wall nor the sky above it throws
         Near(new Vector3(0.3f, 0, 0), Find("Ball(Clone)").rigidbody.velocity);
         NoErrors();
     }

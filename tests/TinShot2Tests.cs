@@ -96,7 +96,12 @@ public class TinShot2Tests : Play
         Run("wait 0.2");
         Assert.False(ball);
         Assert.Equal(4, Game.countOfShootings);
-        Assert.NotNull(Ball);
+        Run("down 640 710", "up 640 400"); // a touch on the sky throws nothing
+        Assert.Equal(1, Game.countOfShootChoisesInLevel);
+        ball = Ball;
+        Throw("3", "0 400"); // a lob swiped far sideways is held under 90 degrees
+        var v = ball.rigidbody.velocity;
+        Assert.Equal(89f, Mathf.Atan2(v.y, new Vector3(v.x, 0, v.z).magnitude) * Mathf.Rad2Deg, 2);
         NoErrors();
     }
 
