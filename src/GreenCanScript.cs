@@ -10,15 +10,17 @@ public class GreenCanScript : MonoBehaviour {
 
 	private GameController gameController;
 
+	private bool playOnce = true;
+
 	//Get gameOntroller script
 	void Start(){
 		gameController = GameObject.Find("Main Camera").GetComponent<GameController>();
 	}
 
 	void OnCollisionEnter(Collision collision){
-		if(collision.gameObject.tag == "Ball"){
+		if(collision.gameObject.tag == "Ball" && playOnce){
 
-			// Each ball contact grants an extra ball; nothing here limits it to one contact.
+			// playOnce grants the extra ball and the blast for the first ball contact only.
 			gameController.countOfShootings++;
 			
 			Instantiate(smokePrefab, transform.position, Quaternion.identity);
@@ -39,6 +41,7 @@ public class GreenCanScript : MonoBehaviour {
 				}
 				
 			}
+			playOnce = false;
 		}
 	}
 }

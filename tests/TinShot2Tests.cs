@@ -192,6 +192,8 @@ public class TinShot2Tests : Play
         var far = Find("CanBlue(Clone)#2");
         Assert.Contains("sound explosion on CanGreen(Clone)", Run("hit CanGreen(Clone) " + Label(Ball)));
         Assert.Equal(5, Game.countOfShootings);
+        Assert.DoesNotContain("explosion", Run("hit CanGreen(Clone) " + Label(Ball))); // once a can
+        Assert.Equal(5, Game.countOfShootings);
         Assert.NotEqual(Vector3.zero, near.rigidbody.velocity);
         Assert.Equal(Vector3.zero, far.rigidbody.velocity);
         Assert.Matches("sound hitCan[123] on CanBlue", Run("hit CanBlue(Clone)#3 " + Label(Ball)));
