@@ -65,6 +65,7 @@ public class ScoreTriggersScript : MonoBehaviour
 			
 			targScr._5pointsTrigShot = true;
 			
+			gameObject.SetActive(false);
 
 
 		}
