@@ -140,7 +140,8 @@ public class ComboScr : MonoBehaviour {
 			obj6.transform.GetChild(0).GetComponent<TextMesh>().text="5";
 			scoreShowScr.curScore+=5;
 			
-			// Combo 6 has no "+5" popup, unlike the lower levels.
+			Instantiate (add5Prefab, addBornPoint, Quaternion.identity);
+			
 			camAnimator.enabled=true;
 			
 			lastSavedCombo=combo;

@@ -60,9 +60,8 @@ public class ExplosionCanScriptTinShot2: MonoBehaviour {
 			
 			foreach(Collider col in colliders){
 				
-				// Only colliders with a rigidbody can take the blast; this can's own collider is
-				// inside the sphere too.
-				if(col && col.rigidbody){
+				// Only colliders with a rigidbody can take the blast; this can is pushed once, below.
+				if(col && col.rigidbody && col.rigidbody != rigidbody){
 					
 					col.rigidbody.AddExplosionForce(explPower, explosionPos, radius, 1.0F, ForceMode.Impulse);
 				}

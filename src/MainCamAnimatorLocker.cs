@@ -31,7 +31,7 @@ public class MainCamAnimatorLocker : MonoBehaviour {
 
         animator = gameObject.GetComponent<Animator>();
 
-        // shakeAnimTime is set here, but Update always schedules the stop after 2 seconds.
+        // How long Update waits before each stop: 0.8 s in TargetsCrusher, 2 s elsewhere.
         if(Application.loadedLevelName == "TargetsCrusher")
         {
             shakeAnimTime = 0.8f;
@@ -47,10 +47,10 @@ public class MainCamAnimatorLocker : MonoBehaviour {
     {
 
             // startLocking goes false at once, so only one stop is queued; StopShakeCamera sets it
-            // true again, which queues another stop 2 seconds later.
+            // true again, which queues another stop shakeAnimTime seconds later.
             if (animator && startLocking == true)
             {
-                Invoke("StopShakeCamera", 2f);
+                Invoke("StopShakeCamera", shakeAnimTime);
                 startLocking = false;
             }
 

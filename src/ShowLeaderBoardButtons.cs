@@ -138,8 +138,8 @@ public class ShowLeaderBoardButtons : MonoBehaviour {
 
 
     /// <summary>
-    /// Each call adds another pair of listeners; repeated Yes answers make handlers fire more than
-    /// once.
+    /// Each call adds a pair of listeners; each handler removes itself when it runs, so one Yes
+    /// opens the leaderboard once.
     /// </summary>
     public void CreateGPSConnectionListener()
     {
@@ -152,6 +152,7 @@ public class ShowLeaderBoardButtons : MonoBehaviour {
 
     void OnLeaderBoardLoaded()
     {
+        GooglePlayManager.instance.removeEventListener("leaderboards_loeaded", OnLeaderBoardLoaded);
         my_GooglePlayServices.RefreshHighScore();
     }
 
@@ -163,6 +164,7 @@ public class ShowLeaderBoardButtons : MonoBehaviour {
     /// </summary>
     void OnPlayerConnectToGPS()
     {
+        GooglePlayConnection.instance.removeEventListener("player_connected", OnPlayerConnectToGPS);
         if (PlayerPrefs.GetInt("DifficultyLvl") == 1)
         {
             _GPServicesScr.ShowLeaderBoard_TargetSmasher_1();
