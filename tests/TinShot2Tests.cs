@@ -96,6 +96,7 @@ public class TinShot2Tests : Play
         Run("wait 0.2");
         Assert.False(ball);
         Assert.Equal(4, Game.countOfShootings);
+        Assert.NotNull(Ball);
         Run("down 640 710", "up 640 400"); // a touch on the sky throws nothing
         Assert.Equal(1, Game.countOfShootChoisesInLevel);
         ball = Ball;
