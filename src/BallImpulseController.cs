@@ -186,9 +186,7 @@ public class BallImpulseController : MonoBehaviour
 				
 				if(isItBall == true)
 				{				
-					Vector3 curBallPos = hit.collider.gameObject.transform.position;
-					
-					touchedBallPos = curBallPos;
+					touchedBallPos = hit.collider.gameObject.transform.position;
 					
 					
 				}

@@ -107,9 +107,7 @@ public class ImpulseController : MonoBehaviour
 			
 			if(isItBall == true)
 			{				
-				Vector3 curBallPos = hit.collider.gameObject.transform.position;
-				
-				touchedBallPos = curBallPos;		
+				touchedBallPos = hit.collider.gameObject.transform.position;		
 				
 
 				

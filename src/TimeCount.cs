@@ -74,7 +74,7 @@ public class TimeCount : MonoBehaviour
 			
 			
 			// Save "curScore" int variable value in PlayerPrefs with the "CurScoreBoardCrush" key													
-			PlayerPrefs.SetInt(string.Format("CurScoreBoardCrush"), scoreShow.curScore);				
+			PlayerPrefs.SetInt("CurScoreBoardCrush", scoreShow.curScore);				
 			// A score above the stored best of this difficulty becomes that best and goes to its leaderboard.
 			int dif = PlayerPrefs.GetInt("DifficultyLvl");
 			if (dif >= 1 && dif <= 3 && scoreShow.curScore > PlayerPrefs.GetInt("BestScoreBoardCrush_Dif" + dif))
