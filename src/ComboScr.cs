@@ -58,10 +58,10 @@ public class ComboScr : MonoBehaviour {
 			
 			ptWhiteScreen.Play(true);
 			
-			GameObject obj2;
-			obj2 = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
+			GameObject multiplText;
+			multiplText = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
 			
-			obj2.transform.GetChild(0).GetComponent<TextMesh>().text="1";
+			multiplText.transform.GetChild(0).GetComponent<TextMesh>().text="1";
 			scoreShowScr.curScore++;
 			
 			Instantiate (add1Prefab, addBornPoint, Quaternion.identity);
@@ -78,9 +78,9 @@ public class ComboScr : MonoBehaviour {
 			
 			ptWhiteScreen.Play(true);
 			
-			GameObject obj3;
-			obj3 = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
-			obj3.transform.GetChild(0).GetComponent<TextMesh>().text="2";
+			GameObject multiplText;
+			multiplText = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
+			multiplText.transform.GetChild(0).GetComponent<TextMesh>().text="2";
 			scoreShowScr.curScore+=2;
 			
 			Instantiate (add2Prefab, addBornPoint, Quaternion.identity);
@@ -96,10 +96,10 @@ public class ComboScr : MonoBehaviour {
 			Instantiate (combo3Prefab);
 			
 			ptWhiteScreen.Play(true);
-			GameObject obj4;
-			obj4 = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
+			GameObject multiplText;
+			multiplText = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
 			
-			obj4.transform.GetChild(0).GetComponent<TextMesh>().text="3";
+			multiplText.transform.GetChild(0).GetComponent<TextMesh>().text="3";
 			scoreShowScr.curScore+=3;
 			
 			Instantiate (add3Prefab, addBornPoint, Quaternion.identity);
@@ -115,10 +115,10 @@ public class ComboScr : MonoBehaviour {
 			Instantiate (combo4Prefab);
 			
 			ptWhiteScreen.Play(true);
-			GameObject obj5;
-			obj5 = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
+			GameObject multiplText;
+			multiplText = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
 			
-			obj5.transform.GetChild(0).GetComponent<TextMesh>().text="4";
+			multiplText.transform.GetChild(0).GetComponent<TextMesh>().text="4";
 			scoreShowScr.curScore+=4;
 			
 			Instantiate (add4Prefab, addBornPoint, Quaternion.identity);
@@ -134,10 +134,10 @@ public class ComboScr : MonoBehaviour {
 			Instantiate (combo5Prefab);
 			
 			ptWhiteScreen.Play(true);
-			GameObject obj6;
-			obj6 = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
+			GameObject multiplText;
+			multiplText = Instantiate(multipl3DTextPrefab, multPos, Quaternion.identity) as GameObject;
 			
-			obj6.transform.GetChild(0).GetComponent<TextMesh>().text="5";
+			multiplText.transform.GetChild(0).GetComponent<TextMesh>().text="5";
 			scoreShowScr.curScore+=5;
 			
 			Instantiate (add5Prefab, addBornPoint, Quaternion.identity);

@@ -9,16 +9,16 @@ public class ShowLeaderBoardButtons : MonoBehaviour {
     private my_GooglePlayServices _GPServicesScr;
 
 
-    private const string text1_EN = "Log in to Google Play Games for online leaderboards and achievements?";
-    private const string text1_RU = "Войти в Google Play Games для использования доски лидеров и открытия достижений?";
-    private const string text1_UKR = "Увійти у Google Play Games для використання дошки лідерів та відкриття досягнень?";
+    private const string logInText_EN = "Log in to Google Play Games for online leaderboards and achievements?";
+    private const string logInText_RU = "Войти в Google Play Games для использования доски лидеров и открытия достижений?";
+    private const string logInText_UKR = "Увійти у Google Play Games для використання дошки лідерів та відкриття досягнень?";
 
-    private const string text2_EN = "Google Play Games connection now is disabled. Do you want to enable it?";
-    private const string text2_RU = "Google Play Games соединние сейчас не активно. Вы хотите его включить?";
-    private const string text2_UKR = "Google Play Games з'єднання наразі не активне. Бажаєте його увімкнути?";
+    private const string enableConnectionText_EN = "Google Play Games connection now is disabled. Do you want to enable it?";
+    private const string enableConnectionText_RU = "Google Play Games соединние сейчас не активно. Вы хотите его включить?";
+    private const string enableConnectionText_UKR = "Google Play Games з'єднання наразі не активне. Бажаєте його увімкнути?";
 
-    private string text1;
-    private string text2;
+    private string logInText;
+    private string enableConnectionText;
 
 
     private bool isNeverBtnOn;
@@ -39,19 +39,19 @@ public class ShowLeaderBoardButtons : MonoBehaviour {
         {
             // Ukrainian and Russian get their own text; every other system language falls back to
             // English.
-            text1 = text1_UKR;
-            text2 = text2_UKR;
+            logInText = logInText_UKR;
+            enableConnectionText = enableConnectionText_UKR;
         }
         //------------------------
         else if(Application.systemLanguage == SystemLanguage.Russian)
         {
-            text1 = text1_RU;
-            text2 = text2_RU;
+            logInText = logInText_RU;
+            enableConnectionText = enableConnectionText_RU;
         }
         else
         {
-            text1 = text1_EN;
-            text2 = text2_EN;
+            logInText = logInText_EN;
+            enableConnectionText = enableConnectionText_EN;
         }
     }
 
@@ -91,12 +91,12 @@ public class ShowLeaderBoardButtons : MonoBehaviour {
         {
             // After Never the player is offered the chance to re-enable; both dialogs share one
             // completion handler.
-            AndroidDialog dialog = AndroidDialog.Create("Google Play Games", text2);
+            AndroidDialog dialog = AndroidDialog.Create("Google Play Games", enableConnectionText);
             dialog.addEventListener("complete", OnConnectionDialogComplete);
         }
         else if (isYesBtnOn == false && isNeverBtnOn == false)
         {
-            AndroidDialog dialog = AndroidDialog.Create("Google Play Games", text1);
+            AndroidDialog dialog = AndroidDialog.Create("Google Play Games", logInText);
 			dialog.addEventListener("complete", OnConnectionDialogComplete);
         }       
     }
