@@ -40,7 +40,7 @@ public class ShowMultiplierTinShot2 : MonoBehaviour {
 	public void GoToStartPos () {
 		if (isStartPosSaved) {
 			transform.localPosition = startPos;
-			GetComponent<iTweenMoveTweener> ().ScalePingPong ();
+			GetComponent<iTweenMoveTweener> ().MoveToPoint ();
 		}
 	}
 }

@@ -107,13 +107,13 @@ public class iTweenMoveTweener : MonoBehaviour {
 			_easeType = "spring";
 		}
 		
-		ScalePingPong();
+		MoveToPoint();
 	}
 
 	/// <summary>
 	/// Runs over moveTime seconds. With loop or pingPong it keeps repeating until stopped.
 	/// </summary>
-	public void ScalePingPong(){
+	public void MoveToPoint(){
 		iTween.MoveTo(target, iTween.Hash("position", movePoint, "time", moveTime, "easeType", _easeType, "loopType", _loopType));
 	}
 
