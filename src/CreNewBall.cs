@@ -23,7 +23,7 @@ public class CreNewBall : MonoBehaviour
 	private bool isInitCompl = false;
 
 
-	private float lastBallForce = 0.3f;
+	private float ballForce = 0.3f;
 
 	// Use this for initialization
 	void Start () 
@@ -47,7 +47,7 @@ public class CreNewBall : MonoBehaviour
 			GameObject newBall = Instantiate(ballPrefab, bornPos, Quaternion.Euler(newRotation)) as GameObject;
 
 			// Same small +x impulse as the first ball in Init, so every ball starts the same way.
-			newBall.rigidbody.AddForceAtPosition(new Vector3(lastBallForce, 0, 0), newBall.transform.position, ForceMode.Impulse);
+			newBall.rigidbody.AddForceAtPosition(new Vector3(ballForce, 0, 0), newBall.transform.position, ForceMode.Impulse);
 
 			// Clearing the flag at once limits spawning to one ball per throw.
 			impulseControllerAcces.createNewBall = false;
@@ -60,7 +60,7 @@ public class CreNewBall : MonoBehaviour
 		{
 			GameObject newBall = Instantiate(ballPrefab, bornPos, Quaternion.identity) as GameObject;
 			
-			newBall.rigidbody.AddForceAtPosition(new Vector3(lastBallForce, 0, 0), newBall.transform.position, ForceMode.Impulse);
+			newBall.rigidbody.AddForceAtPosition(new Vector3(ballForce, 0, 0), newBall.transform.position, ForceMode.Impulse);
 
 			isInitCompl = true;
 		}

@@ -56,9 +56,9 @@ public class GreenCanScript3Spec : MonoBehaviour {
 		}
 	}
 
-	public void SetiTweenTarget(string k){
+	public void SetiTweenTarget(string targetName){
 		// GameObject.Find gives null for a missing or inactive name; UnlockTarget checks for that.
-		unlockKinemTarget = GameObject.Find(k);
+		unlockKinemTarget = GameObject.Find(targetName);
 
 	}
 

@@ -52,9 +52,9 @@ public class RedCanSpecialScr: MonoBehaviour {
 	/// <summary>
 	/// GameObject.Find gives null for a missing or inactive name; UnlockTarget skips it then.
 	/// </summary>
-	public void SetiTweenTarget(string k){
+	public void SetiTweenTarget(string targetName){
 
-		unlockKinemTarget = GameObject.Find(k);
+		unlockKinemTarget = GameObject.Find(targetName);
 		
 	}
 
