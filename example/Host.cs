@@ -136,7 +136,8 @@ public static class Host
         return sb.ToString();
     }
 
-    static string Label(GameObject o)
+    /// <summary>The name that Find gives this object back by: NAME, or NAME#N where the name repeats.</summary>
+    public static string Label(GameObject o)
     {
         var same = Engine.SceneObjects.Where(x => x.name == o.name).ToList();
         return same.Count > 1 ? $"{o.name}#{same.IndexOf(o) + 1}" : o.name;

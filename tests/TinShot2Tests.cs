@@ -6,14 +6,13 @@ public class TinShot2Tests : Play
 {
     static GameController Game => Get<GameController>("Main Camera");
     static GameObject Ball => GameObject.FindGameObjectsWithTag("Ball").Last();
-    static string Label(GameObject o) => o.name + "#" + (Engine.SceneObjects.Where(x => x.name == o.name).ToList().IndexOf(o) + 1);
     static GameObject[] Counted() => GameObject.FindGameObjectsWithTag("Can").Concat(GameObject.FindGameObjectsWithTag("SpecialCan")).ToArray();
     static string Text(string name) => Get<TextMesh>(name).text;
 
-    static string Throw(string hold = "0.1", string up = "640 400") => Run("down " + Label(Ball), "wait " + hold, "up " + up);
-    static string Lose() => Run("hit CanDestroyTrigger " + Label(Ball), "wait 0.1");
+    static string Throw(string hold = "0.1", string up = "640 400") => Run("down " + Host.Label(Ball), "wait " + hold, "up " + up);
+    static string Lose() => Run("hit CanDestroyTrigger " + Host.Label(Ball), "wait 0.1");
     /// <summary>Every counted can of the level falls on the floor trigger.</summary>
-    static string DropAll() => Run(Counted().Select(c => "hit CanDestroyTrigger " + Label(c)).ToArray());
+    static string DropAll() => Run(Counted().Select(c => "hit CanDestroyTrigger " + Host.Label(c)).ToArray());
     static void Skip(int levels) { for (int i = 0; i < levels; i++) { DropAll(); Run("wait 1.8"); } }
 
     [Fact]
@@ -191,18 +190,18 @@ public class TinShot2Tests : Play
         Lose();
         var near = Find("CanBlue(Clone)#1");
         var far = Find("CanBlue(Clone)#2");
-        Assert.Contains("sound explosion on CanGreen(Clone)", Run("hit CanGreen(Clone) " + Label(Ball)));
+        Assert.Contains("sound explosion on CanGreen(Clone)", Run("hit CanGreen(Clone) " + Host.Label(Ball)));
         Assert.Equal(5, Game.countOfShootings);
-        Assert.DoesNotContain("explosion", Run("hit CanGreen(Clone) " + Label(Ball))); // once a can
+        Assert.DoesNotContain("explosion", Run("hit CanGreen(Clone) " + Host.Label(Ball))); // once a can
         Assert.Equal(5, Game.countOfShootings);
         Assert.NotEqual(Vector3.zero, near.rigidbody.velocity);
         Assert.Equal(Vector3.zero, far.rigidbody.velocity);
-        Assert.Matches("sound hitCan[123] on CanBlue", Run("hit CanBlue(Clone)#3 " + Label(Ball)));
-        Assert.Contains("sound hitWall on Wall", Run("hit Wall " + Label(Ball)));
+        Assert.Matches("sound hitCan[123] on CanBlue", Run("hit CanBlue(Clone)#3 " + Host.Label(Ball)));
+        Assert.Contains("sound hitWall on Wall", Run("hit Wall " + Host.Label(Ball)));
         Assert.NotNull(Find("Smoke(Clone)"));
         Skip(1);
         var cam = Game.gameObject;
-        Run("hit CanRed(Clone) " + Label(Ball));
+        Run("hit CanRed(Clone) " + Host.Label(Ball));
         Assert.False(Find("RedCanModel").GetComponent<Renderer>().enabled);
         Assert.True(Find("ExplodedRedCanModel").GetComponent<Renderer>().enabled);
         Assert.All(Counted(), c => Assert.NotEqual(Vector3.zero, c.rigidbody.velocity));
@@ -213,7 +212,7 @@ public class TinShot2Tests : Play
         Assert.False(Game.mainCamAnimator.enabled);
         Assert.Equal(new Vector3(0, 4.34234f, 0), cam.transform.localPosition);
         var sign = Find("SignDanger");
-        Run("hit SignDanger " + Label(Ball));
+        Run("hit SignDanger " + Host.Label(Ball));
         Assert.False(sign.rigidbody.isKinematic);
         Run("wait 0.9");
         Assert.True(sign.rigidbody.isKinematic);
@@ -227,7 +226,7 @@ public class TinShot2Tests : Play
         Start("TinShot2");
         Run("wait 0.1");
         Skip(29);
-        Run("hit CanRedSpecial " + Label(Ball));
+        Run("hit CanRedSpecial " + Host.Label(Ball));
         Assert.True(Find("MechanismGate").rigidbody.isKinematic);
         Run("wait 0.2");
         Assert.False(Find("MechanismGate").rigidbody.isKinematic);
@@ -235,17 +234,17 @@ public class TinShot2Tests : Play
         Skip(6);
         Lose();
         var special = Find("CanGreenSpecial(Clone)");
-        Run("hit CanGreenSpecial(Clone) " + Label(Ball), "hit CanGreenSpecial(Clone) " + Label(Ball));
+        Run("hit CanGreenSpecial(Clone) " + Host.Label(Ball), "hit CanGreenSpecial(Clone) " + Host.Label(Ball));
         Assert.Equal((4, 5), (Game.cansInLevel, Game.countOfShootings));
         Run("wait 0.15");
         Assert.False(special);
         var redBall = Find("RedBallSphere(Clone)");
-        Run("hit CanGreenSpecial2(Clone) " + Label(Ball), "wait 0.1");
+        Run("hit CanGreenSpecial2(Clone) " + Host.Label(Ball), "wait 0.1");
         Assert.True(redBall.rigidbody.isKinematic);
         Run("wait 0.1");
         Assert.False(redBall.rigidbody.isKinematic);
         Assert.Equal(3, Game.cansInLevel);
-        Run("enter Locker " + Label(Ball));
+        Run("enter Locker " + Host.Label(Ball));
         Assert.False(Find("MovingPlane").GetComponent<iTweenMoveTweener>().enabled);
         Run("enter Locker RedBallSphere(Clone)");
         Assert.True(Find("GreenBlick").activeSelf);
@@ -307,7 +306,7 @@ public class TinShot2Tests : Play
         Skip(4);
         for (int i = 0; i < 4; i++) Lose();
         Throw();
-        Run("hit CanRed(Clone) " + Label(Ball));
+        Run("hit CanRed(Clone) " + Host.Label(Ball));
         Lose();
         Assert.DoesNotContain("FadeScreenGameOver", Run("wait 2"));
         var extra = Ball;
